@@ -1,0 +1,22 @@
+using System.Windows;
+using System.Windows.Controls;
+using CalvaTec.Wpf.Preload;
+
+#region Namespaces
+
+using CalvaTec.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
+
+#endregion
+
+namespace CalvaTec.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views;
+
+public partial class MeasurementNearDetailsView : UserControl
+{
+    /// <summary>
+    /// Content and bindings are defined entirely in the markup, with no code-behind logic.
+    /// </summary>
+    public MeasurementNearDetailsView()
+    {
+        InitializeComponent();
+    }
+}

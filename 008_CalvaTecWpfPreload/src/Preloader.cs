@@ -1,0 +1,39 @@
+namespace CalvaTec.Wpf.Preload
+{
+    using CalvaTec.DataAnalytics;
+    using CalvaTec.HelpWindow.ToolTipModlessWindow;
+    using CalvaTec.TreeListViewControl.TreeListViewCustom;
+    using CalvaTec.Wpf.Common;
+    using CalvaTec.Wpf.Controls;
+    using CalvaTec.Wpf.Styles;
+    using CalvaTec.Wpf.Extensions;
+    using Ac.WpfControls;
+    using CalvaTec.Microsoft.Xaml.Behaviors.Media;
+
+    /// <summary>
+    /// Preloader.
+    /// </summary>
+    public static class Preloader
+    {
+        /// <summary>
+        /// Load.
+        /// </summary>
+        public static void Load()
+        {
+            // Each object exists only to load its library now; none is used afterwards.
+            var stylesExtenions = new CalvaTec.Wpf.Extensions.WpfStylesPreload();
+            var styles = new CalvaTec.Wpf.Styles.WpfStylesPreload();
+            var controls = new CalvaTec.Wpf.Controls.Preload();
+            var common = new CalvaTec.Wpf.Common.Preload();
+            var ch1 = new IntegerUpDown();
+            var ch2 = new TextChangedBehavior();
+
+            var ch3 = new HelpItem();
+            var ch4 = new PlaySoundAction();
+
+            // The arguments are placeholders; only the call matters, since it forces the telemetry
+            // library to load. Nothing is sent or kept from the result.
+            var ch5 = TelemetryEvent.Create("dummy", "dummy", 1);
+        }
+    }
+}
