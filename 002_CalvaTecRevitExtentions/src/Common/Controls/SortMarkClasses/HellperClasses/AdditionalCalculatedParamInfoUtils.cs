@@ -1,3 +1,5 @@
+using System.Reflection;
+using Ac.Mui;
 using CalvaTec.BimCore.Enums;
 using CalvaTec.BimCore.Models.Parameters;
 using Autodesk.Revit.DB;
@@ -19,14 +21,14 @@ public static class AdditionalCalculatedParamInfoUtils
     {
         // The second argument is the caption used when no translation is found for the key.
         return new ParamInfo(ByConfigParamGuid,
-            Utilities.TranslationUtilities.GetText(
+            Localization.GetString(Assembly.GetExecutingAssembly(),
                 "globalCaptionParameterByConfiguration", "<Select Predefined Configuration with Parameter>"));
     }
 
     public static ParamInfo ConstructCreateSharedParamParamInfo()
     {
         return new ParamInfo(CreateSharedParamGuid,
-            Utilities.TranslationUtilities.GetText(
+            Localization.GetString(Assembly.GetExecutingAssembly(),
                 "globalCaptionCreateNewSharedParameterItem", "<Create New Shared Parameter>"));
     }
 
@@ -39,7 +41,7 @@ public static class AdditionalCalculatedParamInfoUtils
         return new ParamInfo
         {
             Uid = CalculatedSortMarkParamGuid,
-            Name = Utilities.TranslationUtilities.GetText(
+            Name = Localization.GetString(Assembly.GetExecutingAssembly(),
                 "globalCaptionSortMarkNumber", "Sort Mark Number"),
             Source = ParameterSource.Calculated,
             ParamStorageType = StorageType.Integer,

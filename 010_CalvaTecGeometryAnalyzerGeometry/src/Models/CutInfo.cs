@@ -1,0 +1,8 @@
+namespace CalvaTec.GeometryAnalyzer.Models;
+
+/// <summary>
+/// One cut found on a parsed element.
+/// </summary>
+public class CutInfo
+{
+}
