@@ -2,9 +2,7 @@ using Ac.Mui;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using CalvaTec.Common;
 using System;
-using System.Windows;
 
 namespace CalvaTec.Revit.WallPlus.Commands
 {
