@@ -1,0 +1,8 @@
+namespace CalvaTec.Wpf.Styles.ThemeResources;
+
+/// <summary>
+/// One set of theme resources.
+/// </summary>
+internal interface IThemeResources
+{
+}

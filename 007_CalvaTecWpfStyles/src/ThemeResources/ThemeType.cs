@@ -1,0 +1,7 @@
+namespace CalvaTec.Wpf.Styles.ThemeResources;
+
+public enum ThemeType
+{
+    Light,
+    Dark
+}
