@@ -1,7 +1,4 @@
 using CalvaTec.CommonControls.UI.TreeConfiguration.Classes;
-using CalvaTec.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
-using CalvaTec.CommonControls.UI.TreeConfiguration.XamlNodes;
-using CalvaTec.Wpf.Extensions.ObservableCollections;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Interop;
-using CalvaTec.Revit.FramingExtensions4D.Forms.Framingdimensioning;
 using CalvaTec.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
 using CalvaTec.Wpf.Extensions;
 using CalvaTec.Wpf.Preload;

@@ -2,7 +2,6 @@
 
 using System.Windows;
 using System.Windows.Controls;
-using CalvaTec.Common.Revit.Utils;
 using CalvaTec.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
 using CalvaTec.Wpf.Preload;
 

@@ -1,8 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using CalvaTec.Common.Revit.Utils;
-using CalvaTec.Revit.FramingExtensions4D.Forms.FramingDimensioning.Models;
-using CalvaTec.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Controls;
 
 #region Namespaces
 

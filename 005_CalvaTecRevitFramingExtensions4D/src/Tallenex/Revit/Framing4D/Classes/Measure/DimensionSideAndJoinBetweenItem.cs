@@ -38,9 +38,9 @@ public class DimensionSideAndJoinBetweenItem : INotifyPropertyChanged
         [MethodImpl(MethodImplOptions.NoInlining)]
         get => Position switch
         {
-            DimensionElementsInViewPosition.ElementsInFrontOfView  => Tallenex.Mui.Localization.GetString("labelFrontElementsInView"),
-            DimensionElementsInViewPosition.ElementsBehindView => Tallenex.Mui.Localization.GetString("labelBackElementsInView"),
-            DimensionElementsInViewPosition.SideElementsInView => Tallenex.Mui.Localization.GetString("labelSideElementsInView"),
+            DimensionElementsInViewPosition.ElementsInFrontOfView  => Ac.Mui.Localization.GetString("labelFrontElementsInView"),
+            DimensionElementsInViewPosition.ElementsBehindView => Ac.Mui.Localization.GetString("labelBackElementsInView"),
+            DimensionElementsInViewPosition.SideElementsInView => Ac.Mui.Localization.GetString("labelSideElementsInView"),
             _ => Position.ToString()
         };
     }
