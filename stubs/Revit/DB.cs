@@ -122,7 +122,6 @@ namespace Autodesk.Revit.DB
         public Element(Category category = null) { Category = category; }
 
         public ElementId Id { get; internal set; } = ElementId.InvalidElementId;
-        public Document Document { get; internal set; }
         public Category Category { get; }
         public List<Parameter> Parameters { get; } = new List<Parameter>();
     }
@@ -146,7 +145,6 @@ namespace Autodesk.Revit.DB
         public ElementId AddElement(Element element)
         {
             element.Id = new ElementId(_nextId++);
-            element.Document = this;
             _elements.Add(element.Id, element);
             return element.Id;
         }
