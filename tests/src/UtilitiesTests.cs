@@ -102,6 +102,30 @@ public class UtilitiesTests : IDisposable
     }
 
     [Fact]
+    public void GetFileNameInFolderCreatesTheFolderButNotTheFile()
+    {
+        var folder = Path.Combine(_appData, "new", "folder");
+
+        var path = ApplicationData.GetFileNameInFolder("c.xml", folder, ApplicationData.FileExistsAction.None);
+        File.WriteAllText(path, "x");
+
+        Assert.Equal(Path.Combine(folder, "c.xml"), path.Replace('\\', '/'));
+        Assert.True(File.Exists(path));
+    }
+
+    [Fact]
+    public void RenameFileMovesTheFileAndKeepsTheTargetWhenTheSourceIsMissing()
+    {
+        File.WriteAllText(ApplicationData.GetFilePath("old.xml"), "old");
+        ApplicationData.RenameFile("old.xml", "new.xml");
+        Assert.False(File.Exists(ApplicationData.GetFilePath("old.xml")));
+        Assert.Equal("old", File.ReadAllText(ApplicationData.GetFilePath("new.xml")));
+
+        Assert.ThrowsAny<IOException>(() => ApplicationData.RenameFile("old.xml", "new.xml"));
+        Assert.Equal("old", File.ReadAllText(ApplicationData.GetFilePath("new.xml")));
+    }
+
+    [Fact]
     public void CltProductsUseTheStaticSubProductFolder()
     {
         ConfigAppDomain.InitAppDomain("en", "Product", "CLT", "");

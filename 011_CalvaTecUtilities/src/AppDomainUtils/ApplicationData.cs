@@ -296,8 +296,8 @@ namespace CalvaTec.Utilities.AppDomainUtils
         {
             string subFolder = Folder;
 
-            // Splits FileName rather than Folder, so folders named after the parts of FileName are
-            // created under Folder, while Folder itself only gets created as a side effect.
+            // Creates Folder and the folders that FileName names under it, but not the last part
+            // of FileName, which is the file itself.
             if (!System.IO.Directory.Exists(subFolder))
             {
                 // non existiert anlegen
@@ -306,9 +306,9 @@ namespace CalvaTec.Utilities.AppDomainUtils
 
                 for (int i = 0; i <= strPathParts.Length - 1; i++)
                 {
-                    strCheckPath = strCheckPath + "\\" + strPathParts[i];
                     if (!System.IO.Directory.Exists(strCheckPath))
                         System.IO.Directory.CreateDirectory(strCheckPath);
+                    strCheckPath = strCheckPath + "\\" + strPathParts[i];
                 }
             }
 
@@ -780,22 +780,23 @@ namespace CalvaTec.Utilities.AppDomainUtils
 
 
         /// <summary>
-        /// Copy then delete rather than move, because the target is deleted first by GetFileName.
-        /// Every failure is silently dropped.
+        /// Copy then delete rather than move, so an existing target is replaced only once the copy
+        /// succeeds. A failure is passed on to the caller.
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
             try
             {
                 string strTempFileName = GetFileName(pathOld, false);
-                string strMainFileName = GetFileName(pathNew, true);
-                System.IO.File.Copy(strTempFileName, strMainFileName);
+                string strMainFileName = GetFileName(pathNew, false);
+                System.IO.File.Copy(strTempFileName, strMainFileName, true);
                 System.IO.File.Delete(strTempFileName);
 
 
             }
             catch (System.Exception)
             {
+                throw;
             }
         }
 
@@ -860,17 +861,17 @@ namespace CalvaTec.Utilities.AppDomainUtils
 
 
         /// <summary>
-        /// The destination is deleted first; on failure an empty string is returned instead of the
-        /// path.
+        /// The destination is replaced only once the copy succeeds; on failure an empty string is
+        /// returned instead of the path.
         /// </summary>
         public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
         {
-            string destFullFileName = GetFileName(destinationFileName, true);
+            string destFullFileName = GetFileName(destinationFileName, false);
 
             // move file 
             try
             {
-                System.IO.File.Copy(sourceFullFileName, destFullFileName);
+                System.IO.File.Copy(sourceFullFileName, destFullFileName, true);
                
                 return destFullFileName;
             }

@@ -129,11 +129,11 @@ namespace CalvaTec.Utilities.ColorUtilities
                 double t = p + Q;
                 double v = q - Q;
 
-                // i is 6 only when H is exactly 1, and no case matches it, so all channels stay at
-                // L and the result is grey. Hue must therefore stay below 1.
+                // i is 6 only when H is exactly 1, where F is 0; that hue is the same as 0.
                 switch (i)
                 {
                     case 0:
+                    case 6:
                         rr = q; gg = t; bb = p;
                         break;
                     case 1:
