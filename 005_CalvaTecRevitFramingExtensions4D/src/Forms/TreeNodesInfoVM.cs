@@ -75,7 +75,7 @@ namespace CalvaTec.Revit.FramingExtensions4D.Forms
             FramingLocalizationUtils.GetString("globalCaptionWindowFraming"),
             "pack://application:,,,/CalvaTec.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png",
             "WindowFraming", 
-            "pack://application:,,,/CalvaTec.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+            "OpeningFrame");
 
         public TreeNodeInfoVM WindowFraming
         {

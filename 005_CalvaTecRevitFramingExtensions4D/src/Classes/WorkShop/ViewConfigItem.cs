@@ -80,7 +80,14 @@ public class ViewConfigItem
                 }
             }
         }
-        catch { }
+        catch
+        {
+            if (addErrorsToLog)
+            {
+                AssemblyErrorLoger.Log(ReportItemType.Error, view, string.Format(ML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
+            }
+            return false;
+        }
         return true;
     }
 }

@@ -160,7 +160,9 @@ public partial class CollapsableAsyncMainView : Window
         Width = _widthCollapsed;
        
         image.SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
-        // The title is cleared while collapsed since the narrow strip cannot show it.
+        // The title is cleared while collapsed since the narrow strip cannot show it; without a
+        // title argument, the one shown is kept to restore on expand.
+        _title ??= Title;
         Title = "";
 
     }
