@@ -21,19 +21,19 @@ namespace CalvaTec.Wpf.Preload
         public static void Load()
         {
             // Each object exists only to load its library now; none is used afterwards.
-            var stylesExtenions = new CalvaTec.Wpf.Extensions.WpfStylesPreload();
-            var styles = new CalvaTec.Wpf.Styles.WpfStylesPreload();
-            var controls = new CalvaTec.Wpf.Controls.Preload();
-            var common = new CalvaTec.Wpf.Common.Preload();
-            var ch1 = new IntegerUpDown();
-            var ch2 = new TextChangedBehavior();
+            new CalvaTec.Wpf.Extensions.WpfStylesPreload();
+            new CalvaTec.Wpf.Styles.WpfStylesPreload();
+            new CalvaTec.Wpf.Controls.Preload();
+            new CalvaTec.Wpf.Common.Preload();
+            new IntegerUpDown();
+            new TextChangedBehavior();
 
-            var ch3 = new HelpItem();
-            var ch4 = new PlaySoundAction();
+            new HelpItem();
+            new PlaySoundAction();
 
             // The arguments are placeholders; only the call matters, since it forces the telemetry
             // library to load. Nothing is sent or kept from the result.
-            var ch5 = TelemetryEvent.Create("dummy", "dummy", 1);
+            TelemetryEvent.Create("dummy", "dummy", 1);
         }
     }
 }

@@ -7,7 +7,7 @@ public class VisibilityVM : INotifyPropertyChanged
 {
     private bool _back;
     private bool _front = true;
-    private bool _isMainGeomentryFrontEnabled = true;
+    private bool _isMainGeomentryFrontReadOnly = true;
 
     private bool _side = true;
 
@@ -67,16 +67,16 @@ public class VisibilityVM : INotifyPropertyChanged
     }
 
     /// <summary>
-    /// Despite the name, true means the front checkbox is locked; it is recomputed by
-    /// SettingsChangeed and not persisted.
+    /// True means the front checkbox is locked; it is recomputed by SettingsChangeed and not
+    /// persisted.
     /// </summary>
     [XmlIgnore]
     public bool IsMainGeomentryFrontReadOnly
     {
-        get => _isMainGeomentryFrontEnabled;
+        get => _isMainGeomentryFrontReadOnly;
         set
         {
-            _isMainGeomentryFrontEnabled = value;
+            _isMainGeomentryFrontReadOnly = value;
             OnPropertyChanged(nameof(IsMainGeomentryFrontReadOnly));
         }
     }

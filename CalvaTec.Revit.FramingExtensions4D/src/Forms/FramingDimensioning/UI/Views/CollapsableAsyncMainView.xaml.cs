@@ -111,10 +111,10 @@ public partial class CollapsableAsyncMainView : Window
     {
         // The collapse button comes from the template, so the handler can only be attached once
         // the template is applied.
-        var buttonCOllapse = GetTemplateChild("btnCollapse");
-        if (buttonCOllapse is not null)
+        var buttonCollapse = GetTemplateChild("btnCollapse");
+        if (buttonCollapse is not null)
         {
-            ((Button)buttonCOllapse).Click += btnCollapseClick;
+            ((Button)buttonCollapse).Click += btnCollapseClick;
         }
         base.OnApplyTemplate();
     }
@@ -127,12 +127,12 @@ public partial class CollapsableAsyncMainView : Window
     {
         _startCollapsed = true;
         
-        var buttonCOllapse = GetTemplateChild("btnCollapse");
+        var buttonCollapse = GetTemplateChild("btnCollapse");
         Width = _widthCollapsed;
 
-        if (buttonCOllapse is not null)
+        if (buttonCollapse is not null)
         {
-            var button = (Button)buttonCOllapse;
+            var button = (Button)buttonCollapse;
             var image = button.Content as XamlImage;
             image.SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
         }
