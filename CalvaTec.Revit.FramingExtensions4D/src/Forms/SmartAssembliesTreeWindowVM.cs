@@ -36,7 +36,7 @@ namespace CalvaTec.Revit.FramingExtensions4D.Forms
             sas._eventAggregator = eventAggregator;
             _sas = sas;
 
-            // Handlers are attached before the tree is built. A change raised before TestInit
+            // Handlers are attached before the tree is built. A change raised before BuildTree
             // finishes finds no nodes and refreshes nothing.
             _sas.PropertyChanged += SettingsChangeed;
             // If the priorities chain cannot be reached, the exception is dropped and the window
@@ -57,14 +57,14 @@ namespace CalvaTec.Revit.FramingExtensions4D.Forms
             // not trigger a refresh.
             _sas.DimesnionPrioritys.Priority.ForEach(x => x.PropertyChanged += SettingsChangeed);
             _sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += SettingsChangeed;
-            TestInit();
+            BuildTree();
         }
 
         /// <summary>
         /// The order of the Add calls sets the order in which nodes, and tabs within a node, appear
         /// in the tree.
         /// </summary>
-        private void TestInit()
+        private void BuildTree()
         {
             var commonDimensioningTab = new CommonDimensioningInViewTabProvider();
             var dimensioningRulesTab = new DimensioningRulesTabProvider();
@@ -75,56 +75,51 @@ namespace CalvaTec.Revit.FramingExtensions4D.Forms
 
             var smartDimensioningTab = new SmartDimensioningTabProvider();
 
-            string s_p_1 = "Main Element Geometry";
-            ObservableCollectionEx<ITreeViewTabProvider> child_tab = new ObservableCollectionEx<ITreeViewTabProvider>();
-            child_tab.Add(commonDimensioningTab);
-            child_tab.Add(dimensioningRulesTab);
-            child_tab.Add(nonStandartCutsTab);
-            child_tab.Add(standartCutsTab);
-            child_tab.Add(openingsTab);
-            child_tab.Add(splitOnEqualityTab);
-            TreeViewNodeProvider child_income_1 = new TreeViewNodeProvider(s_p_1, child_tab, "MainElementGeometry");
-            child_income_1.ImageResourceName = @"pack://application:,,,/CalvaTec.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\MainGeometry.png";
+            ObservableCollectionEx<ITreeViewTabProvider> mainGeometryTabs = new ObservableCollectionEx<ITreeViewTabProvider>();
+            mainGeometryTabs.Add(commonDimensioningTab);
+            mainGeometryTabs.Add(dimensioningRulesTab);
+            mainGeometryTabs.Add(nonStandartCutsTab);
+            mainGeometryTabs.Add(standartCutsTab);
+            mainGeometryTabs.Add(openingsTab);
+            mainGeometryTabs.Add(splitOnEqualityTab);
+            TreeViewNodeProvider mainGeometryNode = new TreeViewNodeProvider("Main Element Geometry", mainGeometryTabs, "MainElementGeometry");
+            mainGeometryNode.ImageResourceName = @"pack://application:,,,/CalvaTec.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\MainGeometry.png";
 
 
-            string s_p_2 = "Smart Dimensions";
+            ObservableCollectionEx<ITreeViewTabProvider> smartDimensionsTabs = new ObservableCollectionEx<ITreeViewTabProvider>();
+            smartDimensionsTabs.Add(smartDimensioningTab);
 
-            ObservableCollectionEx<ITreeViewTabProvider> child_tab_2 = new ObservableCollectionEx<ITreeViewTabProvider>();
-            child_tab_2.Add(smartDimensioningTab);
-
-            TreeViewNodeProvider child_income_2 = new TreeViewNodeProvider(s_p_2, child_tab_2, "SmartDimensions");
-            child_income_2.ImageResourceName = @"pack://application:,,,/CalvaTec.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\SmartDimensions.png";
+            TreeViewNodeProvider smartDimensionsNode = new TreeViewNodeProvider("Smart Dimensions", smartDimensionsTabs, "SmartDimensions");
+            smartDimensionsNode.ImageResourceName = @"pack://application:,,,/CalvaTec.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\SmartDimensions.png";
 
 
             // The first two nodes are added before the last two are built. All four must be in
             // TreeNodes before the initial refresh at the end.
-            this.TreeNodes.Add(child_income_1);
-            this.TreeNodes.Add(child_income_2);
+            this.TreeNodes.Add(mainGeometryNode);
+            this.TreeNodes.Add(smartDimensionsNode);
 
-            var DimensionPriorityTabProvider = new DimensionPriorityTabProvider();
-
-
-            string s_p_3 = "Dimensioning Priority & Notes";
-            ObservableCollectionEx<ITreeViewTabProvider> child_tab_3 = new ObservableCollectionEx<ITreeViewTabProvider>();
-            child_tab_3.Add(DimensionPriorityTabProvider);
-            TreeViewNodeProvider child_income_3 = new TreeViewNodeProvider(s_p_3, child_tab_3, "DimPriority");
-            child_income_3.ImageResourceName = @"pack://application:,,,/CalvaTec.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\DimensioningPriority.png";
+            var dimensionPriorityTab = new DimensionPriorityTabProvider();
 
 
-            var NP4TabProvider = new NotePositioningTabProvider();
-            string s_p_4 = "Note Positioning";
+            ObservableCollectionEx<ITreeViewTabProvider> dimensionPriorityTabs = new ObservableCollectionEx<ITreeViewTabProvider>();
+            dimensionPriorityTabs.Add(dimensionPriorityTab);
+            TreeViewNodeProvider dimensionPriorityNode = new TreeViewNodeProvider("Dimensioning Priority & Notes", dimensionPriorityTabs, "DimPriority");
+            dimensionPriorityNode.ImageResourceName = @"pack://application:,,,/CalvaTec.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\DimensioningPriority.png";
 
 
-            ObservableCollectionEx<ITreeViewTabProvider> child_tab_4 = new ObservableCollectionEx<ITreeViewTabProvider>();
-            child_tab_4.Add(NP4TabProvider);
+            var notePositioningTab = new NotePositioningTabProvider();
 
 
-            TreeViewNodeProvider child_income_4 = new TreeViewNodeProvider(s_p_4, child_tab_4, "DimPriority");
-            child_income_4.ImageResourceName = @"pack://application:,,,/CalvaTec.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\NotePositioning.png";
+            ObservableCollectionEx<ITreeViewTabProvider> notePositioningTabs = new ObservableCollectionEx<ITreeViewTabProvider>();
+            notePositioningTabs.Add(notePositioningTab);
 
 
-            this.TreeNodes.Add(child_income_3);
-            this.TreeNodes.Add(child_income_4);
+            TreeViewNodeProvider notePositioningNode = new TreeViewNodeProvider("Note Positioning", notePositioningTabs, "DimPriority");
+            notePositioningNode.ImageResourceName = @"pack://application:,,,/CalvaTec.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\NotePositioning.png";
+
+
+            this.TreeNodes.Add(dimensionPriorityNode);
+            this.TreeNodes.Add(notePositioningNode);
 
             // One refresh with null arguments makes every tab match the current settings from the
             // start. The handler never reads its arguments.
@@ -142,14 +137,14 @@ namespace CalvaTec.Revit.FramingExtensions4D.Forms
             {
                 foreach (var node in this.TreeNodes)
                 {
-                    foreach (var tagtemp in node.TabsProvider)
+                    foreach (var tab in node.TabsProvider)
                     {
                         // A failure in one tab, including an exception thrown inside its refresh,
                         // is dropped so the remaining tabs still refresh.
                         try
                         {
-                            var refreshMethod = tagtemp.GetType().GetMethod("RefreshTabImages");
-                            refreshMethod?.Invoke(tagtemp, new object[] { SAS });
+                            var refreshMethod = tab.GetType().GetMethod("RefreshTabImages");
+                            refreshMethod?.Invoke(tab, new object[] { SAS });
                         }
                         catch (Exception)
                         {
@@ -189,7 +184,7 @@ namespace CalvaTec.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string BottomIMageName = "DimensionPrioritySide";
+                string bottomImageName = "DimensionPrioritySide";
                 try
                 {
                     // Find returns the first selected item, so at most one suffix is added. An
@@ -199,41 +194,41 @@ namespace CalvaTec.Revit.FramingExtensions4D.Forms
                     {
                         if (index.Item == DimensionableItemType.FramingElement)
                         {
-                            BottomIMageName += "HE";
+                            bottomImageName += "HE";
                         }
                         if (index.Item == DimensionableItemType.OverallLength)
                         {
-                            BottomIMageName += "OO";
+                            bottomImageName += "OO";
                         }
                         if (index.Item == DimensionableItemType.HorizontalProjections)
                         {
-                            BottomIMageName += "HH";
+                            bottomImageName += "HH";
                         }
                         if (index.Item == DimensionableItemType.JointMark)
                         {
-                            BottomIMageName += "TD";
+                            bottomImageName += "TD";
                         }
 
                         if (index.Item == DimensionableItemType.StandartCuts)
                         {
-                            BottomIMageName += "SC";
+                            bottomImageName += "SC";
                         }
 
                         if (index.Item == DimensionableItemType.NonStandartCuts)
                         {
-                            BottomIMageName += "NC";
+                            bottomImageName += "NC";
                         }
                         if (index.Item == DimensionableItemType.Openings)
                         {
-                            BottomIMageName += "RB";
+                            bottomImageName += "RB";
                         }
                         if (index.Item == DimensionableItemType.PerpendicularCuts)
                         {
-                            BottomIMageName += "PC";
+                            bottomImageName += "PC";
                         }
                         if (index.Item == DimensionableItemType.Project)
                         {
-                            BottomIMageName += "WS";
+                            bottomImageName += "WS";
                         }
                     }
 
@@ -246,7 +241,7 @@ namespace CalvaTec.Revit.FramingExtensions4D.Forms
 
                 }
 
-                TabOutterImage = $@"pack://application:,,,/CalvaTec.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\TabSide\{BottomIMageName}.png";
+                TabOutterImage = $@"pack://application:,,,/CalvaTec.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\TabSide\{bottomImageName}.png";
             }
             catch (Exception)
             {

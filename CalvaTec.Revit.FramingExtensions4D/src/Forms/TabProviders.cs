@@ -48,23 +48,23 @@ namespace CalvaTec.Revit.FramingExtensions4D.Forms
             // Any exception, such as a missing settings part, keeps the previous preview image.
             try
             {
-                string BottomIMageName = "CommonDimensioning";
+                string bottomImageName = "CommonDimensioning";
                 // Letters follow the order F, S, B. Front and back selected give
                 // CommonDimensioningFB.png, and none selected gives CommonDimensioning.png.
                 if (settings.MainElementPriorities.Front())
                 {
-                    BottomIMageName += "F";
+                    bottomImageName += "F";
                 }
                 if (settings.MainElementPriorities.Side())
                 {
-                    BottomIMageName += "S";
+                    bottomImageName += "S";
                 }
                 if (settings.MainElementPriorities.Back())
                 {
-                    BottomIMageName += "B";
+                    bottomImageName += "B";
                 }
-                BottomIMageName += ".png";
-                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + BottomIMageName;
+                bottomImageName += ".png";
+                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + bottomImageName;
             }
             catch (Exception)
             {
@@ -90,19 +90,19 @@ namespace CalvaTec.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string BottomIMageName = "DimensioningRules";
+                string bottomImageName = "DimensioningRules";
                 // PositioningRule holds one value, so at most one of TL and NS is added. Any other
                 // rule leaves the bare name.
                 if (settings.PositioningRule == DimensionPositioningRules.TopLeft)
                 {
-                    BottomIMageName += "TL";
+                    bottomImageName += "TL";
                 }
                 if (settings.PositioningRule == DimensionPositioningRules.ByNormals)
                 {
-                    BottomIMageName += "NS";
+                    bottomImageName += "NS";
                 }
-                BottomIMageName += ".png";
-                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + BottomIMageName;
+                bottomImageName += ".png";
+                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + bottomImageName;
             }
             catch (Exception)
             {
@@ -126,22 +126,22 @@ namespace CalvaTec.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string BottomIMageName = "NonStandartCuts";
+                string bottomImageName = "NonStandartCuts";
                 if (settings.PositioningRule == DimensionPositioningRules.TopLeft)
                 {
-                    BottomIMageName += "TL";
+                    bottomImageName += "TL";
                 }
                 else if (settings.PositioningRule == DimensionPositioningRules.ByNormals)
                 {
-                    BottomIMageName += "NS";
+                    bottomImageName += "NS";
                 }
                 // TopLeft with joining on gives NonStandartCutsTLJ.png.
                 if (settings.JoinNonStandartCuts)
                 {
-                    BottomIMageName += "J";
+                    bottomImageName += "J";
                 }
-                BottomIMageName += ".png";
-                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + BottomIMageName;
+                bottomImageName += ".png";
+                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + bottomImageName;
             }
             catch (Exception)
             {
@@ -166,27 +166,27 @@ namespace CalvaTec.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string BottomIMageName = "StandartCuts";
+                string bottomImageName = "StandartCuts";
                 if (settings.PositioningRule == DimensionPositioningRules.TopLeft)
                 {
-                    BottomIMageName += "TL";
+                    bottomImageName += "TL";
                 }
                 else if (settings.PositioningRule == DimensionPositioningRules.ByNormals)
                 {
-                    BottomIMageName += "NS";
+                    bottomImageName += "NS";
                 }
                 // Joining standard with non-standard cuts takes precedence. When both flags are on
                 // only JALL is added, e.g. StandartCutsNSJALL.png.
                 if (settings.JoinStandartAndNonStandartCuts)
                 {
-                    BottomIMageName += "JALL";
+                    bottomImageName += "JALL";
                 }
                 else if (settings.JoinStandartCuts)
                 {
-                    BottomIMageName += "J";
+                    bottomImageName += "J";
                 }
-                BottomIMageName += ".png";
-                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + BottomIMageName;
+                bottomImageName += ".png";
+                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + bottomImageName;
             }
             catch (Exception)
             {
@@ -211,30 +211,30 @@ namespace CalvaTec.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string BottomIMageName = "Openings";
+                string bottomImageName = "Openings";
                 if (settings.PositioningRule == DimensionPositioningRules.TopLeft)
                 {
-                    BottomIMageName += "TL";
+                    bottomImageName += "TL";
                 }
                 else if (settings.PositioningRule == DimensionPositioningRules.ByNormals)
                 {
-                    BottomIMageName += "NS";
+                    bottomImageName += "NS";
                 }
                 if (settings.JoinOpeningsInOneLine)
                 {
-                    BottomIMageName += "J";
+                    bottomImageName += "J";
                 }
                 // Exactly one of DO and DC is always appended: values above 4 give DO, and 4 or
                 // less give DC. ByNormals, joined, with 5 gives OpeningsNSJDO.png.
                 if (settings.CutIsOpeningIfBiggerThen > 4)
                 {
-                    BottomIMageName += "DO";
+                    bottomImageName += "DO";
                 } else
                 {
-                    BottomIMageName += "DC";
+                    bottomImageName += "DC";
                 }
-                BottomIMageName += ".png";
-                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + BottomIMageName;
+                bottomImageName += ".png";
+                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + bottomImageName;
             }
             catch (Exception)
             {
@@ -262,14 +262,14 @@ namespace CalvaTec.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string BottomIMageName = "JointDimensions";
+                string bottomImageName = "JointDimensions";
                 // Splitting on gives JointDimensionsJ.png.
                 if (settings.MainElementSplitOnEquality.SplitDimensionsOnEquality)
                 {
-                    BottomIMageName += "J";
+                    bottomImageName += "J";
                 }
-                BottomIMageName += ".png";
-                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + BottomIMageName;
+                bottomImageName += ".png";
+                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + bottomImageName;
             }
             catch (Exception)
             {
@@ -294,7 +294,7 @@ namespace CalvaTec.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string BottomIMageName = "NotePositioning";
+                string bottomImageName = "NotePositioning";
 
                 // Side letters are added only while underlines are on, always in the order T, B,
                 // L, R. Corner joining adds C independently. Underlines top and bottom with
@@ -303,28 +303,28 @@ namespace CalvaTec.Revit.FramingExtensions4D.Forms
                 {
                     if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineTop)
                     {
-                        BottomIMageName += "T";
+                        bottomImageName += "T";
                     }
                     if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineBottom)
                     {
-                        BottomIMageName += "B";
+                        bottomImageName += "B";
                     }
                     if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineLeft)
                     {
-                        BottomIMageName += "L";
+                        bottomImageName += "L";
                     }
                     if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineRight)
                     {
-                        BottomIMageName += "R";
+                        bottomImageName += "R";
                     }
                 }
 
                 if (settings.DimesnionPrioritys.NotePositioningSettings.JoinDimensionCorners)
                 {
-                    BottomIMageName += "C";
+                    bottomImageName += "C";
                 }
-                BottomIMageName += ".png";
-                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + BottomIMageName;
+                bottomImageName += ".png";
+                this.TabInnerImage = @"..\Resources\Images\SM\Tabs\" + bottomImageName;
             }
             catch (Exception)
             {
