@@ -558,8 +558,7 @@ namespace CalvaTec.Utilities.AppDomainUtils
         {
             string subpath = System.IO.Path.Combine(productFolder, subProductFolder);
 
-            string result = GetFullPath(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), subpath), sFileName, FileExistsAction.None);
-            return result;
+            return GetFullPath(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), subpath), sFileName, FileExistsAction.None);
         }
 
         /// <summary>
@@ -841,9 +840,7 @@ namespace CalvaTec.Utilities.AppDomainUtils
         {
             string subpath = System.IO.Path.Combine(productFolder, subProductFolder);
 
-            string result = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), subpath);
-
-            return result;
+            return System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), subpath);
         }
 
         public static void DeleteFileByFullPath(string fullPath)
